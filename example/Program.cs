@@ -34,6 +34,7 @@ public static class Program
 		menu.ileriButonRes = new Texture2D(128, 128);
 		menu.geriButonRes = new Texture2D(128, 128);
 		menu.geriButonAktif = geriButonAktif;
+		sahne.AddComponent<LevelGecis>();
 		sahne.AddComponent<Reklam>();
 	}
 }

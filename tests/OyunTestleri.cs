@@ -32,6 +32,15 @@ public class OyunTestleri
 	}
 
 	[Fact]
+	public void OklarSonrakiVeOncekiSahneyiYukler()
+	{
+		Calistir("Level", "800,300");
+		Assert.Equal(2, Application.loadedLevel);
+		Calistir("Level2", "100,300");
+		Assert.Equal(1, Application.loadedLevel);
+	}
+
+	[Fact]
 	public void PauseMenuDugmeleri()
 	{
 		Calistir("Oyun", "400,200");
