@@ -55,6 +55,7 @@ public class PauseMenu : MonoBehaviour
 
 	private void AnaMenu()
 	{
+		Time.timeScale = 1f;
 		Application.LoadLevel("Level");
 	}
 }

@@ -28,6 +28,9 @@ public class ReklamInterstitial2 :  MonoBehaviour {
 		if  (zamanlayici <= 0) {
 			
 			zamanlayici = 60;
+			// A failed request is made again; one coroutine waits for it.
+			if (!reklamObjesi.IsLoaded()) YeniReklamAl(null,null);
+			StopCoroutine ("ReklamiGoster");
 			StartCoroutine ("ReklamiGoster");
 		}
 	}

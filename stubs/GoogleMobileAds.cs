@@ -28,11 +28,13 @@ namespace GoogleMobileAds.Api
 	{
 		private bool loaded;
 		public event EventHandler<EventArgs> AdClosed;
+		// Tests may fail the next requests (no fill).
+		public static int failNext;
 
 		public void LoadAd(AdRequest request)
 		{
-			this.loaded = true;
-			Console.WriteLine($"Interstitial {adUnitId} loaded");
+			this.loaded = failNext == 0 || failNext-- == 0;
+			Console.WriteLine($"Interstitial {adUnitId} loaded: {this.loaded}");
 		}
 
 		public bool IsLoaded() => this.loaded;

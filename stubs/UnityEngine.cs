@@ -25,6 +25,8 @@ namespace UnityEngine
 		internal bool started;
 		internal List<IEnumerator> coroutines = new();
 		public void StartCoroutine(string methodName) => this.coroutines.Add((IEnumerator)this.Find(methodName).Invoke(this, null));
+		// Iterator classes bear their method's name.
+		public void StopCoroutine(string methodName) => this.coroutines.RemoveAll(c => c.GetType().Name.StartsWith("<" + methodName + ">"));
 	}
 
 	public class GUITexture : Behaviour

@@ -50,8 +50,10 @@ public class OyunTestleri
 		Time.timeScale = 0f;
 		Assert.Equal(3, Calistir("Oyun", "400,300").Split("Loaded Oyun").Length);
 		Assert.Equal(1f, Time.timeScale);
+		Time.timeScale = 0f;
 		Calistir("Oyun", "400,400");
 		Assert.Equal(1, Application.loadedLevel);
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]
@@ -67,5 +69,7 @@ public class OyunTestleri
 		Assert.Contains("Interstitial YOUR_INTERSTITIAL_AD_UNIT_ID loaded", once);
 		Assert.DoesNotContain("shown", once);
 		Assert.Contains("shown\nInterstitial YOUR_INTERSTITIAL_AD_UNIT_ID loaded", Calistir("Oyun", "61"));
+		GoogleMobileAds.Api.InterstitialAd.failNext = 3;
+		Assert.Equal(2, Calistir("Oyun", "181").Split("shown").Length);
 	}
 }
