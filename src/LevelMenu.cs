@@ -40,11 +40,7 @@ public class LevelMenu : MonoBehaviour
 
 	private void ustLogo()
 	{
-		int num = Screen.width / 2 - this.logo.width / 5;
-		int y = 25;
-		int width = this.logo.width / 2;
-		int height = this.logo.height / 3;
-		GUI.Box(new Rect((float)num, (float)y, (float)width, (float)height), this.logo, GUIStyle.none);
+		GUI.Box(new Rect(Screen.width / 2 - this.logo.width / 5, 25, this.logo.width / 2, this.logo.height / 3), this.logo, GUIStyle.none);
 	}
 
 	private void geributon()
@@ -52,7 +48,7 @@ public class LevelMenu : MonoBehaviour
 		this.geriButonBoyut = Screen.width / 9;
 		// The button is two units wide but starts four thirds of a unit left of centre, so it sits
 		// slightly left. At width 900 it is 200 by 100 at x 317, touching the bottom edge.
-		if (GUI.Button(new Rect((float)(Screen.width / 2 - (this.geriButonBoyut + this.geriButonBoyut / 3)), (float)(Screen.height - this.geriButonBoyut), (float)(this.geriButonBoyut * 2), (float)this.geriButonBoyut), string.Empty, this.geriButon))
+		if (GUI.Button(new Rect(Screen.width / 2 - (this.geriButonBoyut + this.geriButonBoyut / 3), Screen.height - this.geriButonBoyut, this.geriButonBoyut * 2, this.geriButonBoyut), string.Empty, this.geriButon))
 		{
 			Application.LoadLevel("Giris");
 		}
@@ -63,7 +59,7 @@ public class LevelMenu : MonoBehaviour
 		this.ileriButonBoyut = Screen.width / 7;
 		// Width is the unit plus 100 but the button starts only unit plus 50 from the right, so 50
 		// pixels fall off screen.
-		if (GUI.Button(new Rect((float)(Screen.width - (this.ileriButonBoyut + 50)), (float)(Screen.height / 2 - this.ileriButonBoyut / 3), (float)(this.ileriButonBoyut + 100), (float)this.ileriButonBoyut), this.ileriButonRes, GUIStyle.none))
+		if (GUI.Button(new Rect(Screen.width - (this.ileriButonBoyut + 50), Screen.height / 2 - this.ileriButonBoyut / 3, this.ileriButonBoyut + 100, this.ileriButonBoyut), this.ileriButonRes, GUIStyle.none))
 		{
 			// SendMessage reaches only components on this same GameObject. With no receiver for
 			// the name, Unity logs an error.
@@ -75,7 +71,7 @@ public class LevelMenu : MonoBehaviour
 	{
 		// Shares the forward arrow's size field so both arrows match.
 		this.ileriButonBoyut = Screen.width / 7;
-		if (GUI.Button(new Rect((float)(this.ileriButonBoyut / 2 - 25), (float)(Screen.height / 2 - this.ileriButonBoyut / 3), (float)(this.ileriButonBoyut + 100), (float)this.ileriButonBoyut), this.geriButonRes, GUIStyle.none))
+		if (GUI.Button(new Rect(this.ileriButonBoyut / 2 - 25, Screen.height / 2 - this.ileriButonBoyut / 3, this.ileriButonBoyut + 100, this.ileriButonBoyut), this.geriButonRes, GUIStyle.none))
 		{
 			base.gameObject.SendMessage("LevelBack");
 		}
