@@ -20,20 +20,20 @@ public class PauseMenu : MonoBehaviour
 		// a 400 by 400 square starting at x 200.
 		grupOrtalaW = Screen.width / 2 - ekranYarisi / 2;
 		grupOrtalaH = Screen.height / 2 - ekranYarisi / 2;
-		GUI.BeginGroup(new Rect((float)grupOrtalaW, (float)grupOrtalaH, (float)ekranYarisi, (float)ekranYarisi), string.Empty);
-		GUI.Box(new Rect(0f, 0f, (float)ekranYarisi, (float)ekranYarisi), string.Empty, styles[0]);
+		GUI.BeginGroup(new Rect(grupOrtalaW, grupOrtalaH, ekranYarisi, ekranYarisi), string.Empty);
+		GUI.Box(new Rect(0f, 0f, ekranYarisi, ekranYarisi), string.Empty, styles[0]);
 		// Each button is one fifth of the square high and three fifths wide, centred. With a 400
 		// square that gives 240 by 80 buttons at x 80 and y 80, 175 and 265.
-		int num = ekranYarisi / 5;
-		if (GUI.Button(new Rect((float)(ekranYarisi / 2 - num * 3 / 2), (float)(ekranYarisi / 5), (float)(num * 3), (float)num), string.Empty, styles[1]))
+		int butonBoyut = ekranYarisi / 5;
+		if (GUI.Button(new Rect(ekranYarisi / 2 - butonBoyut * 3 / 2, ekranYarisi / 5, butonBoyut * 3, butonBoyut), string.Empty, styles[1]))
 		{
 			this.DevamEt();
 		}
-		if (GUI.Button(new Rect((float)(ekranYarisi / 2 - num * 3 / 2), (float)(ekranYarisi / 5 + num + 15), (float)(num * 3), (float)num), string.Empty, styles[2]))
+		if (GUI.Button(new Rect(ekranYarisi / 2 - butonBoyut * 3 / 2, ekranYarisi / 5 + butonBoyut + 15, butonBoyut * 3, butonBoyut), string.Empty, styles[2]))
 		{
 			this.TekrarOyna();
 		}
-		if (GUI.Button(new Rect((float)(ekranYarisi / 2 - num * 3 / 2), (float)(ekranYarisi / 5 + num * 2 + 25), (float)(num * 3), (float)num), string.Empty, styles[3]))
+		if (GUI.Button(new Rect(ekranYarisi / 2 - butonBoyut * 3 / 2, ekranYarisi / 5 + butonBoyut * 2 + 25, butonBoyut * 3, butonBoyut), string.Empty, styles[3]))
 		{
 			this.AnaMenu();
 		}
