@@ -66,9 +66,9 @@ public class OyunTestleri
 	public void GecisReklamiDakikadaBir()
 	{
 		string once = Calistir("Oyun", "59");
-		Assert.Contains("Interstitial YOUR_INTERSTITIAL_AD_UNIT_ID loaded", once);
+		Assert.Contains("Interstitial YOUR_INTERSTITIAL_AD_UNIT_ID loaded: True", once);
 		Assert.DoesNotContain("shown", once);
-		Assert.Contains("shown\nInterstitial YOUR_INTERSTITIAL_AD_UNIT_ID loaded", Calistir("Oyun", "61"));
+		Assert.Contains("shown\nInterstitial YOUR_INTERSTITIAL_AD_UNIT_ID loaded: True", Calistir("Oyun", "61"));
 		GoogleMobileAds.Api.InterstitialAd.failNext = 3;
 		Assert.Equal(2, Calistir("Oyun", "181").Split("shown").Length);
 	}
